@@ -4,6 +4,16 @@ using Evvavo.Public;
 
 namespace Evvavo.Types.EvvavoImage_a04929dca29d4babbbd1fb979d93af47
 {
+    public class EvvavoImage : EvvavoObject
+    {
+        // Draw order of the SpriteRenderer that draws the image
+        public int SortingOrder
+        {
+            get { return GetComponent<SpriteRenderer>().sortingOrder; }
+            set { GetComponent<SpriteRenderer>().sortingOrder = value; }
+        }
+    }
+
     public class NetworkEvvavoImage : NetworkBehaviour
     {
         private EvvavoImage _targetBehaviour;
