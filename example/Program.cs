@@ -1,5 +1,4 @@
-// The start: does the hosts' part, creating and spawning the image object,
-// ticking FixedUpdate and carrying the NetworkVariable from server to client.
+// The start: spawns the image objects, ticks FixedUpdate and carries the sync.
 using Evvavo.Public;
 using Evvavo.Types.EvvavoImage_a04929dca29d4babbbd1fb979d93af47;
 using OutlineLibrary;

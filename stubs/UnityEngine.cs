@@ -19,7 +19,7 @@ namespace UnityEngine
             return _components.OfType<T>().FirstOrDefault();
         }
 
-        // The engine's tick: calls the method, private too, on each component
+        // The engine's tick, private methods too
         public void SendMessage(string methodName)
         {
             foreach (var component in _components)

@@ -31,5 +31,7 @@ public class EvvavoImageTests
         clientSync.OnNetworkDespawn();
         clientSync.SortingOrder.Value = 9;
         Assert.Equal(3, client.SortingOrder);
+        clientSync.OnNetworkSpawn();
+        Assert.Equal(9, client.SortingOrder);
     }
 }

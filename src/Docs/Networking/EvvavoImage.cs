@@ -34,6 +34,7 @@ namespace Evvavo.Types.EvvavoImage_a04929dca29d4babbbd1fb979d93af47
             {
                 // Клиент подписывается на изменения
                 SortingOrder.OnValueChanged += OnSortingOrderChanged;
+                _targetBehaviour.SortingOrder = SortingOrder.Value;
             }
         }
 
